@@ -760,14 +760,14 @@ namespace BelnoVex
 				// GetLastError to tell them apart.
 				return 0;
 			}
-			return GetMaxBurnSpeed(-1);
+			return GetMaxReadSpeed(-1);
 		}
 
 		/// <summary>Gets the maximum burn speed.</summary>
 		/// <returns>The maximum burn speed.</returns>
 		public int GetMaxBurnSpeed()
 		{
-			return GetMaxReadSpeed(-1);
+			return GetMaxBurnSpeed(-1);
 		}
 		
 		/// <summary>
