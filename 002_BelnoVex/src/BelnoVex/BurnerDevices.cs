@@ -310,5 +310,37 @@ namespace BelnoVex
 				return null;
 			return new DiskSession(this, (IntPtr)hSession);
 		}
+
+		/// <summary>
+		/// Saves a track of the medium in a drive to a file. The engine writes the file on its own
+		/// thread, raising ProcessEvent as it goes and JobDoneEvent at the end; Abort() stops it.
+		/// </summary>
+		/// <param name="Index">The Index of the drive. Specify -1 to denote the burner itself.</param>
+		/// <param name="TrackNumber">The track number, start = 1</param>
+		/// <param name="FilePath">The file to write.</param>
+		/// <param name="Format">The format of the file.</param>
+		/// <returns>If FALSE, an error occurred. Call GetLastError() to get the error code explaining the error.</returns>
+		[return: MarshalAs(UnmanagedType.U1)]
+		unsafe public bool SaveTrackToFile(int Index, int TrackNumber, string FilePath, SaveTrackFileFormat Format)
+		{
+			if(!m_bInitialized){
+				m_nLastError = 1;
+				return false;
+			}
+			KString strPath;
+			fixed (char* pcPath = FilePath)
+			{
+				Module1.SetWideString(&strPath, pcPath);
+			}
+			int err = Module1.SetWriteOption(m_pFoxBurner, Index, (short)TrackNumber, &strPath, (int)Format); m_nLastError = err;
+			KString.Destroy(&strPath);
+			if( err != 0 )
+			{
+				GC.KeepAlive(this);
+				return false;
+			}
+			GC.KeepAlive(this);
+			return true;
+		}
 	}
 }
