@@ -710,7 +710,6 @@ namespace CDRipper
             Name = StringTable.GetString247();
             FormClosing += FormMain_FormClosing;
             Load += FormMain_Load;
-            DpiChanged += FormMain_DpiChanged;
             Paint += FormMain_Paint;
             menuStrip.ResumeLayout(false);
             menuStrip.PerformLayout();

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Bootstrap;
+using BelnoVex;
 
 namespace CDRipper
 {

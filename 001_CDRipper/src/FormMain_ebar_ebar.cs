@@ -122,10 +122,13 @@ namespace CDRipper
 
         private void m_ripper_Progressed(object? sender, ProcessEventArgs e)
         {
+            ReportProgress((int)e.m_fPercent);
         }
 
         private void m_ripper_Completed(object? sender, EventArgs e)
         {
+            RipperConfig.SetRipHandle(0);
+            QueueNextTrack();
         }
 
         private void SetupBelnoVex()
@@ -135,6 +138,9 @@ namespace CDRipper
 
         private void SetupRipper()
         {
+            m_ripper = m_phys.GetEva();
+            m_ripper.ProcessEvent += m_ripper_Progressed;
+            m_ripper.JobDoneEvent += m_ripper_Completed;
         }
 
         /// <summary>
@@ -231,6 +237,7 @@ namespace CDRipper
 
         private void UpdateOffset()
         {
+            toolStripStatusLabelInfo.Text = comboBoxCD.Text;
         }
 
         private void RefreshListView()
@@ -248,14 +255,14 @@ namespace CDRipper
             {
                 m_rips.Add(rip);
 
-                int tracks = rip.tracks;
-                long bytes = rip.size;
-                TrackKind type = rip.type;
+                int tracks = rip.TrackNumber;
+                long bytes = rip.Size;
+                TrackFormat type = rip.Format;
 
                 ListViewItem item = new();
                 string trackText = string.Format(StringTable.GetString92(), 1, tracks);
                 string typeText = StringTable.GetString113();
-                if (type == TrackKind.Audio)
+                if (type == TrackFormat.Audio)
                     typeText = StringTable.GetString113();
                 else
                     typeText = StringTable.GetString114();
@@ -305,6 +312,7 @@ namespace CDRipper
             m_currentIndex = 0;
             m_isCanceled = false;
             m_isRipped = false;
+            m_isSkipExisting = false;
 
             SetCurrentIndex(0);
         }

@@ -306,7 +306,6 @@ namespace CDRipper
             this.MinimizeBox = false;
             this.Name = "FormRegister";
             this.Load += new System.EventHandler(this.FormRegister_Load);
-            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormRegister_DpiChanged);
             this.groupBox12.ResumeLayout(false);
             this.groupBox12.PerformLayout();
             this.groupBox14.ResumeLayout(false);

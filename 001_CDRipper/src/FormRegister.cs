@@ -11,6 +11,39 @@ namespace CDRipper
         public FormRegister()
         {
             InitializeComponent();
+            // Mono has no DpiChanged event; the handler is hooked only where it exists.
+            if (Type.GetType("Mono.Runtime") == null)
+                AddDpiChangedHandler();
+        }
+
+        private void AddDpiChangedHandler()
+        {
+            this.DpiChanged += new System.Windows.Forms.DpiChangedEventHandler(this.FormRegister_DpiChanged);
+        }
+
+        /// <summary>
+        /// Fills in the product's name and version.
+        /// </summary>
+        private void SetFormParts()
+        {
+            string strProductName = AppContext.GetInstance().GetProductName();
+            this.Text = strProductName;
+            ctlV2.Text = strProductName;
+            ctlV2A.Text = strProductName;
+            ctlV2B.Text = strProductName;
+            ctlV31.Text = Application.ProductVersion;
+        }
+
+        /// <summary>
+        /// Shows the trial time left as days, hours, minutes and seconds; all zero once expired.
+        /// </summary>
+        private void UpdateSetting()
+        {
+            long lSecondsLeft = AppContext.GetInstance().GetTrialSecondsLeft();
+            ctlV12.Text = (lSecondsLeft / 86400).ToString();
+            ctlV13.Text = (lSecondsLeft / 3600 % 24).ToString();
+            ctlV14.Text = (lSecondsLeft / 60 % 60).ToString();
+            ctlV15.Text = (lSecondsLeft % 60).ToString();
         }
 
         /// <summary>
