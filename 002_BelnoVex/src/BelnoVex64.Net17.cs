@@ -697,14 +697,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void ReleaseThreadState(KThread* _this);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void delete(void* _Block_, ulong _Size_);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern CallBacks* GetCallBacks(NewSDK.FoxBurner* _this);
-
 	[DllImport("VCRUNTIME140.dll", EntryPoint = "__std_exception_copy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -737,10 +729,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern KString* CopyString(KString* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void ReleaseString(KString* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -802,14 +790,6 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern sbyte IsValidVideoTsFolder(char* pcVideoPath);
 
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern int SetVCDKeyHandler(int hKeyMutex, int hEvProcessProceed, int hEvProcessPaused);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal static extern int SetVCDTimeOutHandler(int hKeyMutex, int hEvProcessProceed, int hEvProcessPaused);
-
 	[DllImport("ucrtbase.dll", EntryPoint = "wcsncpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
@@ -817,19 +797,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern NewSDK.FoxBurner* CreateBurnerContext(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void DestroyBurnerContext(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SetDeviceName(NewSDK.FoxBurner* _this, char* pcDevice, int nNumOfRetries, [MarshalAs(UnmanagedType.U1)] bool bOpenExclusive);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceIndex(NewSDK.FoxBurner* _this, int nDevice);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -837,27 +805,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetEjectOnFinish(NewSDK.FoxBurner* _this, [MarshalAs(UnmanagedType.U1)] bool bEject);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDeviceCount(NewSDK.FoxBurner* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceSpeed(NewSDK.FoxBurner* _this, int nDevice, int nSpeed);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceState(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDeviceStatus(NewSDK.FoxBurner* _this, int* pnStatus);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int StartDevice(NewSDK.FoxBurner* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -909,14 +861,6 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetTrackBuffers(NewSDK.FoxBurner* _this, int nDevice, int nTimeOut, void** __ppDirHandle, int __nReserved);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void FreeTrackBuffer(NewSDK.FoxBurner* _this, void* pDirEnum);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetUdfVolumeInfo(NewSDK.FoxBurner* _this, void* pDirEnum, SUDFVolumeInfo* __pInfo);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -933,10 +877,6 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void ReleaseEntryData(NewSDK.FoxBurner* _this, void* pFileEnum);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetEntryCount(NewSDK.FoxBurner* _this, void* pFileEnum, int* __pnNoOfFiles);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -946,14 +886,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetAllocationTable(NewSDK.FoxBurner* _this, void* pFileEnum, KString* pcFilePath, SFileAllocationTable* pFat, int* __pnSectors);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int ResetBurner(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetSimulation(NewSDK.FoxBurner* _this, [MarshalAs(UnmanagedType.U1)] bool bSimulation);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -981,35 +913,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetSpeedLimit(NewSDK.FoxBurner* _this, short nSpeedLimit);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetSpeedLimit(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SetLabel(NewSDK.FoxBurner* _this, KString* pcLabel);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDoubleValue(NewSDK.FoxBurner* _this, KString* pcFilePath, double* pdValue);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetBurnerStatus(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetBurnerMode(NewSDK.FoxBurner* _this, int nMode);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetBurnerMode(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int StopBurner(NewSDK.FoxBurner* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1049,35 +957,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceStrings(NewSDK.FoxBurner* _this, int nDevice, char* pcVendor, char* pcProduct, char* pcRevision);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetExtendedDeviceInfo(NewSDK.FoxBurner* _this, int nDevice, SExtendedDeviceInformation* pDevInfo);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceCapacity(NewSDK.FoxBurner* _this, int nDevice, long* plCapacity);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceFeature(NewSDK.FoxBurner* _this, int nDevice, int* pnFeature);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SelectDevice(NewSDK.FoxBurner* _this, int nDevice);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int CheckDeviceSpace(NewSDK.FoxBurner* _this, int nDevice, long lSize, bool* __pbEnoughSpace);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceLocked(NewSDK.FoxBurner* _this, int nDevice, [MarshalAs(UnmanagedType.U1)] bool bEnabled);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceTray(NewSDK.FoxBurner* _this, int nDevice, [MarshalAs(UnmanagedType.U1)] bool bEnabled);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1097,39 +977,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceFlags(NewSDK.FoxBurner* _this, int nDevice, uint dwFlags);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDeviceOptions(NewSDK.FoxBurner* _this, int nDevice, uint dwOptions);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceVoltage(NewSDK.FoxBurner* _this, int nDevice, float* __pfValue);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetSupportedSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetCurrentSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SetFileFlags(NewSDK.FoxBurner* _this, a.FileEntryRef* pEntry, int* __pnFlags, [MarshalAs(UnmanagedType.U1)] bool bUseMove);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceReady(NewSDK.FoxBurner* _this, int nDevice, bool* pbReady);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetMediumInfo(NewSDK.FoxBurner* _this, int nDevice, SMediumInfo* pMediumInformation);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetSessionInfo(NewSDK.FoxBurner* _this, int nDevice, int lSession, SSessionInfo* pSessionInfo);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1141,31 +989,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetTrackInfo(NewSDK.FoxBurner* _this, int nDevice, int lTrackNo, STrackInfo* pTrackInfo);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetTrackIsrc(NewSDK.FoxBurner* _this, int nDevice, int lTrackNo, sbyte* pcIsrc);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int EjectMedium(NewSDK.FoxBurner* _this, int nDevice);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int LoadMedium(NewSDK.FoxBurner* _this, int nDevice, int nMode);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetAutoEject(NewSDK.FoxBurner* _this, [MarshalAs(UnmanagedType.U1)] bool bAutoEject);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int CloseTray(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetWriteFlags(NewSDK.FoxBurner* _this, [MarshalAs(UnmanagedType.U1)] bool bEject, [MarshalAs(UnmanagedType.U1)] bool bContinue);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1185,15 +1009,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetWriteOption(NewSDK.FoxBurner* _this, int nDevice, short nDriveMode, KString* pcDestPath, int nLBA);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetWriteOption(NewSDK.FoxBurner* _this, short* pnOption);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int StartBurning(NewSDK.FoxBurner* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1209,19 +1025,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int CancelBurning(NewSDK.FoxBurner* _this);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SetBurnOptions(NewSDK.FoxBurner* _this, KString* pcFileName, SOptions* pOption);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int SetImagePath(NewSDK.FoxBurner* _this, KString* pcFileName);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetVerifyAfterBurn(NewSDK.FoxBurner* _this, [MarshalAs(UnmanagedType.U1)] bool bVerify);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1241,15 +1049,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetOptionFlag(NewSDK.FoxBurner* _this, int nDevice);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern int GetDatabaseEntryCount(NewSDK.FoxBurner* _this, DatabaseEntry* pdbInfo, int* pbDatabaseChanged);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int SetDatabaseMode(NewSDK.FoxBurner* _this, int nParam);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -1274,10 +1074,6 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern KString* AppendWideString(KString* _this, char* _Ptr);
-
-	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern KString* SetWideString(KString* _this, char* _Ptr);
 
 	[DllImport("ucrtbase.dll", EntryPoint = "free", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]

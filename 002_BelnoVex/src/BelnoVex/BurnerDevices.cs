@@ -8,6 +8,32 @@ namespace BelnoVex
 	/// </summary>
 	public partial class Burner
 	{
+		/// <summary>
+		/// Opens the engine and scans its drives. If the engine refuses, GetLastError() tells why and every other call
+		/// answers SdkErrorNotAllowed; Dispose releases what was allocated either way.
+		/// </summary>
+		unsafe public Burner()
+		{
+			m_pFoxBurner = (NewSDK.FoxBurner*)Marshal.AllocHGlobal(1152);
+			Module1.CreateBurnerContext(m_pFoxBurner);
+			// The slot holds a GCHandle on this Burner; the engine passes it to every event it raises from its threads.
+			// The engine finds it in its callback table, whose first field is the slot.
+			m_pCallbacks = (_Callbacks*)Marshal.AllocHGlobal(8);
+			*(IntPtr*)m_pCallbacks = GCHandle.ToIntPtr(GCHandle.Alloc(this));
+			*(_Callbacks**)Module1.GetCallBacks(m_pFoxBurner) = m_pCallbacks;
+			// The drives come with the engine's first device scan, the one RescanDevices repeats.
+			int err = Module1.StopBurner(m_pFoxBurner); m_nLastError = err;
+			if( err != 0 )
+				return;
+			m_pGeneralOptions = new GeneralOptions(this);
+			m_pISOExOptions = new ISOExOptions(this);
+			m_pBootOptions = new BootOptions(this);
+			m_pUDFOptions = new UDFOptions(this);
+			m_pDVDVideoOptions = new DVDVideoOptions(this);
+			m_pComressEncryptOptions = new CompressEncryptOptions(this);
+			m_bInitialized = true;
+		}
+
 		/// <summary>Get the drive information of a drive.</summary>
 		/// <param name="Index">The Index of the drive. Specify -1 to denote the burner itself.</param>
 		/// <returns>A DeviceInformation structure, null on error.</returns>
