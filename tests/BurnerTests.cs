@@ -35,7 +35,7 @@ public class BurnerTests : IDisposable
 		return folder;
 	}
 
-	static void AddTrack(string folder, int n, double seconds)
+	internal static void AddTrack(string folder, int n, double seconds)
 	{
 		byte[] pcm = Pcm(n, seconds);
 		File.WriteAllBytes(Path.Combine(folder, "track" + n.ToString("00") + ".wav"), Module1.WaveHeader(pcm.Length).Concat(pcm).ToArray());
