@@ -25,6 +25,7 @@ sealed class ProgramRun : IDisposable
 	public readonly string Output;
 	public FormMain Form;
 	private readonly ManualResetEvent m_ended = new ManualResetEvent(false);
+	private readonly SynchronizationContext m_ui;
 	/// <summary>
 	/// Every run's Main runs on this one UI thread, one run after the other, as WinForms under Mono
 	/// keeps some of its state for the first thread that used it.
@@ -55,7 +56,8 @@ sealed class ProgramRun : IDisposable
 		typeof(LookupClient).GetField("s_instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
 
 		s_runs.Add(() => { typeof(FormMain).Assembly.EntryPoint.Invoke(null, null); m_ended.Set(); });
-		WaitUntil(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.IsHandleCreated);
+		WaitUntil(() => (Form = Application.OpenForms.OfType<FormMain>().FirstOrDefault()) != null && Form.IsHandleCreated, 60);
+		m_ui = Get(f => SynchronizationContext.Current);
 		if (answerFirstShow)
 			Assert.IsType<FormRegister>(Answer(DialogResult.Cancel));
 	}
@@ -111,9 +113,15 @@ sealed class ProgramRun : IDisposable
 		WaitUntil(() => done || Dialog() != before);
 	}
 
+	/// <summary>
+	/// Runs read on the UI thread and returns its answer; a UI thread that stays busy fails the test.
+	/// </summary>
 	public T Get<T>(Func<FormMain, T> read)
 	{
-		return (T)Form.Invoke((Func<T>)(() => read(Form)));
+		IAsyncResult call = Form.BeginInvoke((Func<T>)(() => read(Form)));
+		if (!call.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(20)))
+			throw new TimeoutException();
+		return (T)Form.EndInvoke(call);
 	}
 
 	/// <summary>
@@ -133,13 +141,14 @@ sealed class ProgramRun : IDisposable
 	}
 
 	/// <summary>
-	/// Waits for the dialog, closes it with result and returns it.
+	/// Waits for the dialog, closes it with result and returns it once it is no longer the
+	/// active window: Mono's WinForms ignores closing the main window while it still is.
 	/// </summary>
 	public Form Answer(DialogResult result)
 	{
 		Form dialog = WaitForDialog();
 		Get(f => dialog.DialogResult = result);
-		WaitUntil(() => Dialog() != dialog);
+		WaitUntil(() => Dialog() != dialog && Get(f => System.Windows.Forms.Form.ActiveForm != dialog));
 		return dialog;
 	}
 
@@ -164,10 +173,15 @@ sealed class ProgramRun : IDisposable
 		if (!m_ended.WaitOne(0))
 		{
 			// Dialogs a failed test left open are closed first, as a user would.
-			for (Form dialog = Dialog(); dialog != null; dialog = Dialog())
+			for (Form dialog; Form.IsHandleCreated && (dialog = Dialog()) != null; )
 				Get(f => dialog.DialogResult = DialogResult.Cancel);
-			Form.BeginInvoke((Action)(() => Form.Close()));
-			m_ended.WaitOne();
+			// The thread's forms are closed and its loop told to end, again until Main returns:
+			// Mono's WinForms can lose that end when it comes while a dialog is still closing.
+			WaitUntil(() =>
+			{
+				m_ui.Post(state => { if (!m_ended.WaitOne(0)) Application.ExitThread(); }, null);
+				return m_ended.WaitOne(1000);
+			});
 		}
 		Directory.Delete(Root, true);
 	}
