@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -26,6 +27,10 @@ sealed class ProgramRun : IDisposable
 	public FormMain Form;
 	private readonly ManualResetEvent m_ended = new ManualResetEvent(false);
 	private readonly SynchronizationContext m_ui;
+	/// <summary>
+	/// Every dialog the test has seen open.
+	/// </summary>
+	private readonly List<Form> m_dialogs = new List<Form>();
 	/// <summary>
 	/// Every run's Main runs on this one UI thread, one run after the other, as WinForms under Mono
 	/// keeps some of its state for the first thread that used it.
@@ -137,7 +142,10 @@ sealed class ProgramRun : IDisposable
 	/// </summary>
 	public Form Dialog()
 	{
-		return Get(f => Application.OpenForms.Cast<Form>().LastOrDefault(d => d.Modal));
+		Form dialog = Get(f => Application.OpenForms.Cast<Form>().LastOrDefault(d => d.Modal));
+		if (dialog != null && !m_dialogs.Contains(dialog))
+			m_dialogs.Add(dialog);
+		return dialog;
 	}
 
 	/// <summary>
@@ -148,7 +156,7 @@ sealed class ProgramRun : IDisposable
 	{
 		Form dialog = WaitForDialog();
 		Get(f => dialog.DialogResult = result);
-		WaitUntil(() => Dialog() != dialog && Get(f => System.Windows.Forms.Form.ActiveForm != dialog));
+		WaitUntil(() => Dialog() != dialog && Get(f => !dialog.Modal && System.Windows.Forms.Form.ActiveForm != dialog));
 		return dialog;
 	}
 
@@ -175,11 +183,13 @@ sealed class ProgramRun : IDisposable
 			// Dialogs a failed test left open are closed first, as a user would.
 			for (Form dialog; Form.IsHandleCreated && (dialog = Dialog()) != null; )
 				Get(f => dialog.DialogResult = DialogResult.Cancel);
-			// The thread's forms are closed and its loop told to end, again until Main returns:
-			// Mono's WinForms can lose that end when it comes while a dialog is still closing.
+			// The window is closed only once every dialog's own loop has ended, as under Mono a
+			// dialog's loop that is still ending takes the main loop's end, and the close is asked
+			// again until Main returns, as it is ignored while a dialog is still the active window.
+			WaitUntil(() => !Form.IsHandleCreated || Get(f => m_dialogs.All(d => !d.Modal)));
 			WaitUntil(() =>
 			{
-				m_ui.Post(state => { if (!m_ended.WaitOne(0)) Application.ExitThread(); }, null);
+				m_ui.Post(state => { if (!Form.IsDisposed) Form.Close(); }, null);
 				return m_ended.WaitOne(1000);
 			});
 		}
