@@ -149,8 +149,9 @@ sealed class ProgramRun : IDisposable
 	}
 
 	/// <summary>
-	/// Waits for the dialog, closes it with result and returns it once it is no longer the
-	/// active window: Mono's WinForms ignores closing the main window while it still is.
+	/// Waits for the dialog, closes it with result and returns it once its own loop has ended and
+	/// it is no longer the active window: under Mono, closing the main window before then is
+	/// ignored or loses the end of the main loop.
 	/// </summary>
 	public Form Answer(DialogResult result)
 	{
