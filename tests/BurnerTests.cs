@@ -91,6 +91,9 @@ public class BurnerTests : IDisposable
 			Assert.True(b.GetDeviceCapabilities(1).HasFlag(Capabilities.WriteCdR));
 			Assert.NotNull(b.GetExtendedDeviceCapabilities(1));
 			Assert.True(b.IsDeviceReady(1));
+			// Dates such as the firmware's keep years since 1900 in a byte; 2030 is past 127.
+			DateTime date = new DateTime(2030, 5, 6, 7, 8, 9);
+			Assert.Equal(date, new FileDateTime(date).ToDateTime());
 		}
 	}
 

@@ -592,6 +592,7 @@ namespace BelnoVex
 				GC.KeepAlive(this);
 				return false;
 			}
+			m_bImageDeviceEnabled = Enable;
 			GC.KeepAlive(this);
 			return true;
 		}
@@ -655,10 +656,10 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return;}
 
-				// The native result is ignored and m_nLastError is not updated. The cached flag
-				// changes even if the call failed.
-				Module1.SetEjectOnFinish(m_pFoxBurner, value);
-				m_bImageDeviceEnabled = value;
+				// The cached flag changes only when the native call succeeds.
+				m_nLastError = Module1.SetEjectOnFinish(m_pFoxBurner, value);
+				if( m_nLastError == 0 )
+					m_bImageDeviceEnabled = value;
 			}
 		}
 

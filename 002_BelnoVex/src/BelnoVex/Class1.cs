@@ -956,7 +956,7 @@ namespace BelnoVex
 		public FileDateTime(DateTime dateTime)
 		{
 			// Stores the year as an offset from 1900 in a signed byte, so 2001 becomes 101; a year
-			// after 2027 gives more than 127 and wraps around into a negative value.
+			// after 2027 gives more than 127 and wraps around, and ToDateTime reads it back unsigned.
 			Year = (sbyte)(dateTime.Year - 1900);
 			// Month, day, hour, minute and second always fit in a signed byte, so these casts
 			// never lose information.
@@ -1029,8 +1029,8 @@ namespace BelnoVex
 		{
 			// Adds 1900 back, so Year 101 gives 2001. With the field defaults (year 1, month 1,
 			// day 1, 01:01:01) this gives 1 January 1901, 01:01:01; an invalid day such as 31 in
-			// April throws ArgumentOutOfRangeException.
-			DateTime t = new DateTime(Year + 1900, Month, Day, Hour, Minute, Second);
+			// April throws ArgumentOutOfRangeException. Year is read unsigned, so -126 gives 2030.
+			DateTime t = new DateTime((byte)Year + 1900, Month, Day, Hour, Minute, Second);
 			return t;
 		}
 	}
