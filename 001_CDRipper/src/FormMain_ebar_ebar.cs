@@ -108,8 +108,8 @@ namespace CDRipper
             {
                 m_totalCompleted++;
 
-                // Walks by row position across all rows, ticked or not. Passing the last row ends
-                // the job.
+                // Steps to the next row; SetCurrentIndex passes over unticked ones. Passing the last
+                // row ends the job.
                 int count = listViewRips.Items.Count;
                 int next = (m_currentIndex + 1);
 
