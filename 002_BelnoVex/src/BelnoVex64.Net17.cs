@@ -1,4 +1,4 @@
-using b;
+using CrtImplementationDetails;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;

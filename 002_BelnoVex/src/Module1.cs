@@ -41,7 +41,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void ku(b.LanguageSupport* _this);
+	internal unsafe static extern void ku(CrtImplementationDetails.LanguageSupport* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

@@ -1,7 +1,7 @@
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 
-// Native types named by the engine entry points. As in b/Module2.cs, a struct whose contents only
+// Native types named by the engine entry points. As in Module2.cs, a struct whose contents only
 // the engine reads keeps its size and one anchoring field; the records that the managed side reads
 // declare their fields.
 namespace NewSDK

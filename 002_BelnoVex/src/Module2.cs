@@ -74,7 +74,7 @@ internal unsafe struct NativeCounter12
 	private int _data;
 }
 
-namespace b
+namespace CrtImplementationDetails
 {
 	[StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
 	internal unsafe struct LanguageSupport

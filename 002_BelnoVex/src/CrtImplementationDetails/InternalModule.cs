@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 using System.Security;
 using System.Threading;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Raised when the mixed-mode module cannot load; serializable so it can cross app-domain
