@@ -805,7 +805,7 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern int GetDeviceCount(NewSDK.FoxBurner* _this);
+	internal unsafe static extern int DeinitBurningSDK(NewSDK.FoxBurner* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]

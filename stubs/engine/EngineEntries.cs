@@ -1,7 +1,6 @@
 // Stand-in for the native drive engine and the drives (a device and the maker's native engine): a plain stand-in,
 // not a rebuilt engine. These are the engine entries BelnoVex calls, with managed bodies over the state in
-// EngineState.cs. Each does what its caller in BelnoVex says, whatever the entry's own name; the caller is named above
-// each entry.
+// EngineState.cs. Each does what its caller in BelnoVex says; the caller is named above each entry.
 using System;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -27,7 +26,7 @@ internal partial class Module1
 		Marshal.FreeHGlobal(*(IntPtr*)_this);
 	}
 
-	// Burner constructor: builds the engine in the 1152-byte block; its drives come with the first scan (StopBurner).
+	// Burner constructor: builds the engine in the 1152-byte block; its drives come with the first scan (RescanDevices).
 	internal unsafe static NewSDK.FoxBurner* CreateBurnerContext(NewSDK.FoxBurner* _this)
 	{
 		*(IntPtr*)_this = GCHandle.ToIntPtr(GCHandle.Alloc(new Engine { Fox = (IntPtr)_this }));
@@ -44,12 +43,12 @@ internal partial class Module1
 	// Burner.ReleaseNative: stops a running job and drops the engine.
 	internal unsafe static void DestroyBurnerContext(NewSDK.FoxBurner* _this)
 	{
-		CloseTray(_this);
+		Abort(_this);
 		GCHandle.FromIntPtr(*(IntPtr*)_this).Free();
 	}
 
 	// RescanDevices, and the Burner constructor: reads the drives from BELNOVEX_DRIVES afresh.
-	internal unsafe static int StopBurner(NewSDK.FoxBurner* _this)
+	internal unsafe static int RescanDevices(NewSDK.FoxBurner* _this)
 	{
 		Engine e = Of(_this);
 		if (e.Busy)
@@ -68,13 +67,13 @@ internal partial class Module1
 	}
 
 	// SetASPI: the stand-in drives need no ASPI layer; any of the three interfaces will do.
-	internal unsafe static int SetDeviceIndex(NewSDK.FoxBurner* _this, int nDevice)
+	internal unsafe static int SetASPI(NewSDK.FoxBurner* _this, int nDevice)
 	{
 		return Enum.IsDefined(typeof(ASPIInterface), nDevice) ? 0 : BadRequest;
 	}
 
 	// EnableImageDevice, ImageDeviceEnabled: the image device is one more drive, after the folders, with a blank CD-R.
-	internal unsafe static int SetEjectOnFinish(NewSDK.FoxBurner* _this, bool bEnable)
+	internal unsafe static int EnableImageDevice(NewSDK.FoxBurner* _this, bool bEnable)
 	{
 		Engine e = Of(_this);
 		e.Drives.RemoveAll(d => d.Folder == null);
@@ -85,7 +84,7 @@ internal partial class Module1
 	}
 
 	// CheckSignature: the disc's DiscSignature, 0 as the stand-in discs are neither encrypted nor compressed.
-	internal unsafe static int StartBurning(NewSDK.FoxBurner* _this)
+	internal unsafe static int CheckSignature(NewSDK.FoxBurner* _this)
 	{
 		return Find(_this, -1, true, out _);
 	}
@@ -119,16 +118,16 @@ internal partial class Module1
 	}
 
 	// GetDeviceCapabilities
-	internal unsafe static int GetDeviceCapacity(NewSDK.FoxBurner* _this, int nDevice, long* plCapacity)
+	internal unsafe static int GetDeviceCapabilities(NewSDK.FoxBurner* _this, int nDevice, long* plCapabilities)
 	{
 		int err = Find(_this, nDevice, false, out _);
 		if (err == 0)
-			*plCapacity = (long)DriveCapabilities;
+			*plCapabilities = (long)DriveCapabilities;
 		return err;
 	}
 
 	// GetExtendedDeviceCapabilities: a handle on the drive. Handles here are plain numbers, so releasing one
-	// (SelectDevice and the other releases below) frees nothing.
+	// (ReleaseExtendedDeviceCapabilities and the other releases below) frees nothing.
 	internal unsafe static int GetDeviceFeature(NewSDK.FoxBurner* _this, int nDevice, int* pnFeature)
 	{
 		int err = Find(_this, nDevice, false, out _);
@@ -138,19 +137,19 @@ internal partial class Module1
 	}
 
 	// ExtendedDeviceCapabilities.Dispose
-	internal unsafe static int SelectDevice(NewSDK.FoxBurner* _this, int nDevice)
+	internal unsafe static int ReleaseExtendedDeviceCapabilities(NewSDK.FoxBurner* _this, int nHandle)
 	{
 		return 0;
 	}
 
 	// CDText.Dispose
-	internal unsafe static int SetOptionFlag(NewSDK.FoxBurner* _this, int nDevice)
+	internal unsafe static int ReleaseCDText(NewSDK.FoxBurner* _this, int nHandle)
 	{
 		return 0;
 	}
 
 	// NetworkTags.Dispose
-	internal unsafe static int SetDatabaseMode(NewSDK.FoxBurner* _this, int nParam)
+	internal unsafe static int ReleaseNetworkTags(NewSDK.FoxBurner* _this, int nHandle)
 	{
 		return 0;
 	}
@@ -161,12 +160,12 @@ internal partial class Module1
 	}
 
 	// DiskSession.Dispose
-	internal unsafe static void FreeTrackBuffer(NewSDK.FoxBurner* _this, void* pDirEnum)
+	internal unsafe static void CloseDiskSession(NewSDK.FoxBurner* _this, void* pDirEnum)
 	{
 	}
 
 	// OpenDiskSession: a handle on a track; an audio track holds no file system to read it with.
-	internal unsafe static int GetTrackBuffers(NewSDK.FoxBurner* _this, int nDevice, int nTrack, void** __ppDirHandle, int nFileSystem)
+	internal unsafe static int OpenDiskSession(NewSDK.FoxBurner* _this, int nDevice, int nTrack, void** __ppDirHandle, int nFileSystem)
 	{
 		int err = FindTrack(_this, nDevice, nTrack, out _);
 		if (err != 0)
@@ -186,13 +185,13 @@ internal partial class Module1
 	}
 
 	// GetPossibleBurnSpeeds
-	internal unsafe static int GetSupportedSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds)
+	internal unsafe static int GetPossibleBurnSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds)
 	{
 		return Speeds(_this, nDevice, BurnX, pAvailableSpeeds, __pnSpeeds);
 	}
 
 	// GetPossibleReadSpeeds
-	internal unsafe static int GetCurrentSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds)
+	internal unsafe static int GetPossibleReadSpeeds(NewSDK.FoxBurner* _this, int nDevice, SSpeed* pAvailableSpeeds, int* __pnSpeeds)
 	{
 		return Speeds(_this, nDevice, ReadX, pAvailableSpeeds, __pnSpeeds);
 	}
@@ -210,13 +209,13 @@ internal partial class Module1
 	}
 
 	// ReadSpeed, SetReadSpeed: KB/s, one of the possible read speeds.
-	internal unsafe static int SetDeviceFlags(NewSDK.FoxBurner* _this, int nDevice, uint dwKBPerSec)
+	internal unsafe static int SetReadSpeed(NewSDK.FoxBurner* _this, int nDevice, uint dwKBPerSec)
 	{
 		return SetSpeed(_this, nDevice, dwKBPerSec, false);
 	}
 
 	// BurnSpeed, SetBurnSpeed: KB/s, one of the possible burn speeds.
-	internal unsafe static int SetDeviceOptions(NewSDK.FoxBurner* _this, int nDevice, uint dwKBPerSec)
+	internal unsafe static int SetBurnSpeed(NewSDK.FoxBurner* _this, int nDevice, uint dwKBPerSec)
 	{
 		return SetSpeed(_this, nDevice, dwKBPerSec, true);
 	}
@@ -236,14 +235,14 @@ internal partial class Module1
 	}
 
 	// ConvertSpeedFromKBPerSec: KB/s to X for CD.
-	internal unsafe static int GetDeviceVoltage(NewSDK.FoxBurner* _this, int nKBPerSec, float* __pfValue)
+	internal unsafe static int ConvertSpeedFromKBPerSec(NewSDK.FoxBurner* _this, int nKBPerSec, float* __pfValue)
 	{
 		*__pfValue = nKBPerSec / 150f;
 		return 0;
 	}
 
 	// EjectDevice (true) and CloseDevice (false): opens or closes the tray; a locked tray stays shut.
-	internal unsafe static int SetDeviceLocked(NewSDK.FoxBurner* _this, int nDevice, bool bOpen)
+	internal unsafe static int SetTrayOpen(NewSDK.FoxBurner* _this, int nDevice, bool bOpen)
 	{
 		int err = Find(_this, nDevice, false, out Drive d);
 		if (err != 0)
@@ -259,7 +258,7 @@ internal partial class Module1
 	}
 
 	// LockMedium
-	internal unsafe static int SetDeviceTray(NewSDK.FoxBurner* _this, int nDevice, bool bLock)
+	internal unsafe static int LockMedium(NewSDK.FoxBurner* _this, int nDevice, bool bLock)
 	{
 		int err = Find(_this, nDevice, false, out Drive d);
 		if (err == 0)
@@ -268,7 +267,7 @@ internal partial class Module1
 	}
 
 	// SetRegionalCode: each change uses up one of the drive's region changes.
-	internal unsafe static int LoadMedium(NewSDK.FoxBurner* _this, int nDevice, int nRegion)
+	internal unsafe static int SetRegionalCode(NewSDK.FoxBurner* _this, int nDevice, int nRegion)
 	{
 		int err = Find(_this, nDevice, false, out Drive d);
 		if (err != 0)
@@ -283,7 +282,7 @@ internal partial class Module1
 	}
 
 	// EnableMCNDisabling: the stand-in discs carry no copy protection, so the check has nothing to find.
-	internal unsafe static int SetAutoEject(NewSDK.FoxBurner* _this, bool bEnable)
+	internal unsafe static int EnableMCNDisabling(NewSDK.FoxBurner* _this, bool bEnable)
 	{
 		return 0;
 	}
@@ -347,7 +346,7 @@ internal partial class Module1
 	}
 
 	// SaveTrackToFile: writes the track as a WAV file on a worker thread, reading at the drive's read speed.
-	internal unsafe static int SetWriteOption(NewSDK.FoxBurner* _this, int nDevice, short nTrack, KString* pcDestPath, int nFormat)
+	internal unsafe static int SaveTrackToFile(NewSDK.FoxBurner* _this, int nDevice, short nTrack, KString* pcDestPath, int nFormat)
 	{
 		Engine e = Of(_this);
 		if (nFormat != (int)SaveTrackFileFormat.Wave)
@@ -382,7 +381,7 @@ internal partial class Module1
 	}
 
 	// Abort: stops the running job and returns once its worker has ended (at once when called from the worker).
-	internal unsafe static int CloseTray(NewSDK.FoxBurner* _this)
+	internal unsafe static int Abort(NewSDK.FoxBurner* _this)
 	{
 		Engine e = Of(_this);
 		Thread worker = e.Worker;
@@ -393,7 +392,7 @@ internal partial class Module1
 	}
 
 	// Erase (bFast, bEject): blanks the CD-RW in the current drive; a quick erase only blanks its table of contents.
-	internal unsafe static int SetWriteFlags(NewSDK.FoxBurner* _this, bool bFast, bool bEject)
+	internal unsafe static int Erase(NewSDK.FoxBurner* _this, bool bFast, bool bEject)
 	{
 		Engine e = Of(_this);
 		int err = Find(_this, -1, true, out Drive d);
@@ -416,7 +415,7 @@ internal partial class Module1
 	}
 
 	// CloseSession: closes the session a burn left open.
-	internal unsafe static int EjectMedium(NewSDK.FoxBurner* _this, int nDevice)
+	internal unsafe static int CloseSession(NewSDK.FoxBurner* _this, int nDevice)
 	{
 		int err = Find(_this, nDevice, true, out Drive d);
 		if (err != 0)
@@ -429,7 +428,7 @@ internal partial class Module1
 
 	// CreateProject (Type, SessionToContinue): a new, empty project; the stand-in discs hold one session, so there is
 	// none to continue and SessionToContinue is not used.
-	internal unsafe static int SetDeviceSpeed(NewSDK.FoxBurner* _this, int nType, int nSessionToContinue)
+	internal unsafe static int CreateProject(NewSDK.FoxBurner* _this, int nType, int nSessionToContinue)
 	{
 		Engine e = Of(_this);
 		if (!Enum.IsDefined(typeof(ProjectType), nType))
@@ -439,17 +438,17 @@ internal partial class Module1
 		return 0;
 	}
 
-	// DeleteProject: clears the project (see ResetBurner) and drops it.
-	internal unsafe static int GetDeviceState(NewSDK.FoxBurner* _this)
+	// DeleteProject: clears the project (see ClearAll) and drops it.
+	internal unsafe static int DeleteProject(NewSDK.FoxBurner* _this)
 	{
-		int err = ResetBurner(_this);
+		int err = ClearAll(_this);
 		if (err == 0)
 			Of(_this).Project = null;
 		return err;
 	}
 
 	// ClearAll: empties the project, which then has to be prepared again.
-	internal unsafe static int ResetBurner(NewSDK.FoxBurner* _this)
+	internal unsafe static int ClearAll(NewSDK.FoxBurner* _this)
 	{
 		Engine e = Of(_this);
 		if (e.Project == null)
@@ -459,20 +458,20 @@ internal partial class Module1
 	}
 
 	// Verify: the next burn verifies what it wrote.
-	internal unsafe static int SetSimulation(NewSDK.FoxBurner* _this, bool bVerify)
+	internal unsafe static int SetVerify(NewSDK.FoxBurner* _this, bool bVerify)
 	{
 		Of(_this).Verify = bVerify;
 		return 0;
 	}
 
 	// WriteCDTextInUnicode: no call of this library adds CD-Text to a project, so there is no text to encode.
-	internal unsafe static int SetVerifyAfterBurn(NewSDK.FoxBurner* _this, bool bUnicode)
+	internal unsafe static int SetWriteCDTextInUnicode(NewSDK.FoxBurner* _this, bool bUnicode)
 	{
 		return 0;
 	}
 
 	// Prepare: the stand-in drive writes CDs only, so DVD and Blu-ray projects are refused.
-	internal unsafe static int StartDevice(NewSDK.FoxBurner* _this)
+	internal unsafe static int Prepare(NewSDK.FoxBurner* _this)
 	{
 		Engine e = Of(_this);
 		if (e.Project == null)
@@ -485,7 +484,7 @@ internal partial class Module1
 
 	// Burn: writes the prepared project, which no call of this library can fill, as a session on the blank disc in the
 	// current drive and leaves the session open (CloseSession closes it).
-	internal unsafe static int CancelBurning(NewSDK.FoxBurner* _this)
+	internal unsafe static int Burn(NewSDK.FoxBurner* _this)
 	{
 		Engine e = Of(_this);
 		if (!e.Prepared)
@@ -511,7 +510,7 @@ internal partial class Module1
 	}
 
 	// PlayAudioTrack: plays a track of the disc in the current drive.
-	internal unsafe static int SetSpeedLimit(NewSDK.FoxBurner* _this, short nTrack)
+	internal unsafe static int PlayAudioTrack(NewSDK.FoxBurner* _this, short nTrack)
 	{
 		int err = FindTrack(_this, -1, nTrack, out Drive d);
 		if (err != 0)
@@ -523,7 +522,7 @@ internal partial class Module1
 	}
 
 	// AudioFileStop: stops the track PlayAudioTrack plays.
-	internal unsafe static int GetSpeedLimit(NewSDK.FoxBurner* _this)
+	internal unsafe static int AudioFileStop(NewSDK.FoxBurner* _this)
 	{
 		int err = Find(_this, -1, false, out Drive d);
 		if (err != 0)
@@ -535,19 +534,19 @@ internal partial class Module1
 	}
 
 	// StopMpegAction: the running player is the one PlayAudioTrack started.
-	internal unsafe static int GetBurnerStatus(NewSDK.FoxBurner* _this)
+	internal unsafe static int StopMpegAction(NewSDK.FoxBurner* _this)
 	{
-		return GetSpeedLimit(_this);
+		return AudioFileStop(_this);
 	}
 
 	// GetMpegCount: no call of this library adds an MPEG item to a project, so a project holds none.
-	internal unsafe static int GetBurnerMode(NewSDK.FoxBurner* _this)
+	internal unsafe static int GetMpegCount(NewSDK.FoxBurner* _this)
 	{
 		return 0;
 	}
 
-	// EraseMpegByIndex: there is no MPEG item to erase (see GetBurnerMode).
-	internal unsafe static int SetBurnerMode(NewSDK.FoxBurner* _this, int nIndex)
+	// EraseMpegByIndex: there is no MPEG item to erase (see GetMpegCount).
+	internal unsafe static int EraseMpegByIndex(NewSDK.FoxBurner* _this, int nIndex)
 	{
 		return Of(_this).Project == null ? BadRequest : NoSuchIndex;
 	}

@@ -561,7 +561,7 @@ namespace BelnoVex
 			}
 			// The native result is stored before it is tested, so GetLastError also reports 0
 			// after a success.
-			int err = Module1.SetDeviceIndex(m_pFoxBurner, (int )AspiInterface); m_nLastError = err;
+			int err = Module1.SetASPI(m_pFoxBurner, (int )AspiInterface); m_nLastError = err;
 			if( err != 0 )
 			{
 				// KeepAlive on both exits keeps the Burner alive until the native call has
@@ -586,7 +586,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetEjectOnFinish(m_pFoxBurner, Enable); m_nLastError = err;
+			int err = Module1.EnableImageDevice(m_pFoxBurner, Enable); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -608,7 +608,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return;}
 				// Write-only; the native result is available only through GetLastError.
-				m_nLastError = Module1.SetVerifyAfterBurn(m_pFoxBurner, value);
+				m_nLastError = Module1.SetWriteCDTextInUnicode(m_pFoxBurner, value);
 			}
 		}
 		
@@ -621,7 +621,7 @@ namespace BelnoVex
 				return;}
 				// The uint cast turns a negative value into a large one: -1 becomes 4294967295.
 				// Index -1 targets the burner itself.
-				m_nLastError = Module1.SetDeviceFlags(m_pFoxBurner, -1, (uint)value);
+				m_nLastError = Module1.SetReadSpeed(m_pFoxBurner, -1, (uint)value);
 			}
 		}
 		
@@ -633,7 +633,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return;}
 				// The same uint cast applies here. Index -1 addresses the burner itself.
-				m_nLastError = Module1.SetDeviceOptions(m_pFoxBurner, -1, (uint)value);
+				m_nLastError = Module1.SetBurnSpeed(m_pFoxBurner, -1, (uint)value);
 			}
 		}
 		
@@ -657,7 +657,7 @@ namespace BelnoVex
 				return;}
 
 				// The cached flag changes only when the native call succeeds.
-				m_nLastError = Module1.SetEjectOnFinish(m_pFoxBurner, value);
+				m_nLastError = Module1.EnableImageDevice(m_pFoxBurner, value);
 				if( m_nLastError == 0 )
 					m_bImageDeviceEnabled = value;
 			}
@@ -667,7 +667,7 @@ namespace BelnoVex
 		{
 			// There is no initialization check, and m_nLastError is not updated. The caller gets
 			// the native code directly.
-			int err =  Module1.StartBurning(m_pFoxBurner); 
+			int err =  Module1.CheckSignature(m_pFoxBurner); 
 			GC.KeepAlive(this);
 			return err;
 		}
@@ -696,7 +696,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.StopBurner(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.RescanDevices(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -733,7 +733,7 @@ namespace BelnoVex
 			}
 			// A negative Speed reaches native code as a large unsigned value, for example -1
 			// becomes 4294967295.
-			m_nLastError = Module1.SetDeviceOptions(m_pFoxBurner, Index, (uint)Speed);
+			m_nLastError = Module1.SetBurnSpeed(m_pFoxBurner, Index, (uint)Speed);
 		}
 
 		/// <summary>
@@ -748,7 +748,7 @@ namespace BelnoVex
 				return;
 			}
 			// A negative Speed reaches native code as a large unsigned value.
-			m_nLastError = Module1.SetDeviceFlags(m_pFoxBurner, Index, (uint)Speed);
+			m_nLastError = Module1.SetReadSpeed(m_pFoxBurner, Index, (uint)Speed);
 		}
 
 		/// <summary>Gets the maximum read speed.</summary>
@@ -786,7 +786,7 @@ namespace BelnoVex
 			}
 			// pfConvertedSpeed must point to writable float memory for the duration of the call.
 			// For example, 2400 KB/s at 150 KB/s per 1x gives 16.
-			int err = Module1.GetDeviceVoltage( m_pFoxBurner, SpeedInKBPerSec, pfConvertedSpeed); m_nLastError = err;
+			int err = Module1.ConvertSpeedFromKBPerSec( m_pFoxBurner, SpeedInKBPerSec, pfConvertedSpeed); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -808,7 +808,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetDeviceLocked( m_pFoxBurner, Index, true); m_nLastError = err;
+			int err = Module1.SetTrayOpen( m_pFoxBurner, Index, true); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -840,7 +840,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetDeviceLocked( m_pFoxBurner, Index, false); m_nLastError = err;
+			int err = Module1.SetTrayOpen( m_pFoxBurner, Index, false); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -882,7 +882,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetDeviceTray(m_pFoxBurner, Index, Lock); m_nLastError = err;
+			int err = Module1.LockMedium(m_pFoxBurner, Index, Lock); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -919,7 +919,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetWriteFlags( m_pFoxBurner, Fast, Eject); m_nLastError = err;
+			int err = Module1.Erase( m_pFoxBurner, Fast, Eject); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -941,7 +941,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.EjectMedium( m_pFoxBurner, Index); m_nLastError = err;
+			int err = Module1.CloseSession( m_pFoxBurner, Index); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1039,7 +1039,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.LoadMedium( m_pFoxBurner, Index, RPC); m_nLastError = err;
+			int err = Module1.SetRegionalCode( m_pFoxBurner, Index, RPC); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1070,7 +1070,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetAutoEject(m_pFoxBurner, Enable); m_nLastError = err;
+			int err = Module1.EnableMCNDisabling(m_pFoxBurner, Enable); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1091,7 +1091,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetDeviceSpeed(m_pFoxBurner, (int )Type, SessionToContinue); m_nLastError = err;
+			int err = Module1.CreateProject(m_pFoxBurner, (int )Type, SessionToContinue); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1123,7 +1123,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.GetDeviceState(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.DeleteProject(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1144,7 +1144,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.ResetBurner(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.ClearAll(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1169,7 +1169,7 @@ namespace BelnoVex
 			// The cast to short wraps values above 32767. For example, 40000 becomes -25536.
 			short n = (short)nTrackNumber;
 
-			int err = Module1.SetSpeedLimit(m_pFoxBurner, n); m_nLastError = err;
+			int err = Module1.PlayAudioTrack(m_pFoxBurner, n); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1190,7 +1190,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.GetSpeedLimit( m_pFoxBurner); m_nLastError = err;
+			int err = Module1.AudioFileStop( m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1211,7 +1211,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.GetBurnerStatus( m_pFoxBurner); m_nLastError = err;
+			int err = Module1.StopMpegAction( m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1233,7 +1233,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.SetBurnerMode(m_pFoxBurner, Index); m_nLastError = err;
+			int err = Module1.EraseMpegByIndex(m_pFoxBurner, Index); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1351,7 +1351,7 @@ namespace BelnoVex
 			}
 			// The return value is a count, not an error code, so m_nLastError is left alone. A
 			// return of 0 is ambiguous; check GetLastError.
-			int err = Module1.GetBurnerMode(m_pFoxBurner);  
+			int err = Module1.GetMpegCount(m_pFoxBurner);  
 			GC.KeepAlive(this);
 			return err;
 		}
@@ -1518,7 +1518,7 @@ namespace BelnoVex
 					return;
 				}
 				// Write-only; there is no getter, so the last value cannot be read back here.
-				m_nLastError = Module1.SetSimulation(m_pFoxBurner, value); 
+				m_nLastError = Module1.SetVerify(m_pFoxBurner, value); 
 			}
 		}
 
@@ -1533,7 +1533,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.StartDevice(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.Prepare(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1552,7 +1552,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.CancelBurning(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.Burn(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1571,7 +1571,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.CloseTray( m_pFoxBurner); m_nLastError = err;
+			int err = Module1.Abort( m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);
@@ -1629,7 +1629,7 @@ namespace BelnoVex
 				m_nLastError = 1;
 				return false;
 			}
-			int err = Module1.GetDeviceCount(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.DeinitBurningSDK(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 			{
 				GC.KeepAlive(this);

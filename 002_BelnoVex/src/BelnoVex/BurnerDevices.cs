@@ -22,7 +22,7 @@ namespace BelnoVex
 			*(IntPtr*)m_pCallbacks = GCHandle.ToIntPtr(GCHandle.Alloc(this));
 			*(_Callbacks**)Module1.GetCallBacks(m_pFoxBurner) = m_pCallbacks;
 			// The drives come with the engine's first device scan, the one RescanDevices repeats.
-			int err = Module1.StopBurner(m_pFoxBurner); m_nLastError = err;
+			int err = Module1.RescanDevices(m_pFoxBurner); m_nLastError = err;
 			if( err != 0 )
 				return;
 			m_pGeneralOptions = new GeneralOptions(this);
@@ -104,7 +104,7 @@ namespace BelnoVex
 				return 0;
 			}
 			long lCapabilities = 0;
-			int err = Module1.GetDeviceCapacity(m_pFoxBurner, Index, &lCapabilities); m_nLastError = err;
+			int err = Module1.GetDeviceCapabilities(m_pFoxBurner, Index, &lCapabilities); m_nLastError = err;
 			GC.KeepAlive(this);
 			if( err != 0 )
 				return 0;
@@ -252,7 +252,7 @@ namespace BelnoVex
 			}
 			SSpeed* pSpeeds = stackalloc SSpeed[64];
 			int nSpeeds = 64;
-			int err = Module1.GetSupportedSpeeds(m_pFoxBurner, Index, pSpeeds, &nSpeeds); m_nLastError = err;
+			int err = Module1.GetPossibleBurnSpeeds(m_pFoxBurner, Index, pSpeeds, &nSpeeds); m_nLastError = err;
 			GC.KeepAlive(this);
 			if( err != 0 )
 				return null;
@@ -272,7 +272,7 @@ namespace BelnoVex
 			}
 			SSpeed* pSpeeds = stackalloc SSpeed[64];
 			int nSpeeds = 64;
-			int err = Module1.GetCurrentSpeeds(m_pFoxBurner, Index, pSpeeds, &nSpeeds); m_nLastError = err;
+			int err = Module1.GetPossibleReadSpeeds(m_pFoxBurner, Index, pSpeeds, &nSpeeds); m_nLastError = err;
 			GC.KeepAlive(this);
 			if( err != 0 )
 				return null;
@@ -330,7 +330,7 @@ namespace BelnoVex
 				return null;
 			}
 			void* hSession = null;
-			int err = Module1.GetTrackBuffers(m_pFoxBurner, Index, TrackNumber, &hSession, (int)fsType); m_nLastError = err;
+			int err = Module1.OpenDiskSession(m_pFoxBurner, Index, TrackNumber, &hSession, (int)fsType); m_nLastError = err;
 			GC.KeepAlive(this);
 			if( err != 0 )
 				return null;
@@ -358,7 +358,7 @@ namespace BelnoVex
 			{
 				Module1.SetWideString(&strPath, pcPath);
 			}
-			int err = Module1.SetWriteOption(m_pFoxBurner, Index, (short)TrackNumber, &strPath, (int)Format); m_nLastError = err;
+			int err = Module1.SaveTrackToFile(m_pFoxBurner, Index, (short)TrackNumber, &strPath, (int)Format); m_nLastError = err;
 			KString.Destroy(&strPath);
 			if( err != 0 )
 			{

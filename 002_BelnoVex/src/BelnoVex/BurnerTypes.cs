@@ -1756,7 +1756,7 @@ namespace BelnoVex
 			int nHandle = m_nHandle;
 			if (nHandle != 0)
 			{
-				Module1.SelectDevice(m_pBurner.GetFoxBurner(), nHandle);
+				Module1.ReleaseExtendedDeviceCapabilities(m_pBurner.GetFoxBurner(), nHandle);
 				m_nHandle = 0;
 			}
 			GC.KeepAlive(this);
@@ -1849,7 +1849,7 @@ namespace BelnoVex
 		{
 			if (m_hSession != IntPtr.Zero)
 			{
-				Module1.FreeTrackBuffer(m_pBurner.GetFoxBurner(), m_hSession.ToPointer());
+				Module1.CloseDiskSession(m_pBurner.GetFoxBurner(), m_hSession.ToPointer());
 				m_hSession = IntPtr.Zero;
 			}
 			GC.KeepAlive(this);
@@ -1903,7 +1903,7 @@ namespace BelnoVex
 			int nHandle = m_hHandle;
 			if (nHandle != 0)
 			{
-				Module1.SetOptionFlag(m_pBurner.GetFoxBurner(), nHandle);
+				Module1.ReleaseCDText(m_pBurner.GetFoxBurner(), nHandle);
 				m_hHandle = 0;
 			}
 			GC.KeepAlive(this);
@@ -1957,7 +1957,7 @@ namespace BelnoVex
 			int nHandle = m_hHandle;
 			if (nHandle != 0)
 			{
-				Module1.SetDatabaseMode(m_pBurner.GetFoxBurner(), nHandle);
+				Module1.ReleaseNetworkTags(m_pBurner.GetFoxBurner(), nHandle);
 				m_hHandle = 0;
 			}
 			GC.KeepAlive(this);
