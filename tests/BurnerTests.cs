@@ -7,7 +7,7 @@ using System.Threading;
 using BelnoVex;
 using Xunit;
 
-// The drive library's jobs B1-B8 through Burner, on drive folders made here, then the error paths they rest on.
+// The drive library's calls through Burner, on drive folders made here, then the error paths they rest on.
 // BELNOVEX_DRIVES is read when a Burner opens and is process-wide: tests that set it share this collection.
 [Collection("BELNOVEX_DRIVES")]
 public class BurnerTests : IDisposable
@@ -57,7 +57,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B1_OpensOnTheDrivesOfTheSettingAndRescansThem()
+	public void OpensOnTheDrivesOfTheSettingAndRescansThem()
 	{
 		string disc = Disc("a");
 		using (Burner b = Open(disc))
@@ -79,7 +79,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B2_AnswersEachDriveThenNull()
+	public void AnswersEachDriveThenNull()
 	{
 		string a = Disc("a", 0.1), blank = Disc("blank");
 		using (Burner b = Open(a, blank))
@@ -98,7 +98,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public unsafe void B3_SpeedsAreTheDrivesInKBPerSecond()
+	public unsafe void SpeedsAreTheDrivesInKBPerSecond()
 	{
 		using (Burner b = Open(Disc("a", 0.1)))
 		{
@@ -116,7 +116,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B4_MediumFactsComeFromTheWavFiles()
+	public void MediumFactsComeFromTheWavFiles()
 	{
 		using (Burner b = Open(Disc("a", 0.1, 0.2)))
 		{
@@ -133,7 +133,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B5_TrayRegionSessionAndErase()
+	public void TrayRegionSessionAndErase()
 	{
 		using (Burner b = Open(Disc("a", 0.1)))
 		{
@@ -155,7 +155,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B6_BurnsThePreparedProjectOnTheBlankDisc()
+	public void BurnsThePreparedProjectOnTheBlankDisc()
 	{
 		using (Burner b = Open(Disc("blank")))
 		{
@@ -187,7 +187,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B7_SavesATrackAsAWavFileOnAWorkerThread()
+	public void SavesATrackAsAWavFileOnAWorkerThread()
 	{
 		string file = Path.Combine(m_dir, "2.wav");
 		using (Burner b = Open(Disc("a", 0.1, 0.2)))
@@ -213,7 +213,7 @@ public class BurnerTests : IDisposable
 	}
 
 	[Fact]
-	public void B8_PlaysTracksAndTakesVcdHandlers()
+	public void PlaysTracksAndTakesVcdHandlers()
 	{
 		using (Burner b = Open(Disc("a", 0.1, 0.1)))
 		{

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using BelnoVex;
 
-// The drive library's example: opens a Burner on the drives of BELNOVEX_DRIVES and runs the jobs B1-B8 on the first
+// The drive library's example: opens a Burner on the drives of BELNOVEX_DRIVES and runs its calls on the first
 // drive, printing each answer and GetLastError(). Usage: Example.exe FOLDER (track 1 is saved there as a WAV file).
 static class Program
 {
@@ -34,7 +34,7 @@ static class Program
 
 	static unsafe void Main(string[] args)
 	{
-		Console.WriteLine("B1 open the engine");
+		Console.WriteLine("Open the engine");
 		b = new Burner();
 		Show("new Burner()", b != null);
 		b.ProcessEvent += (s, e) => Console.WriteLine("  ProcessEvent {0}% {1} of {2} bytes", e.m_fPercent, e.m_dBytesWritten, e.m_dImageSize);
@@ -52,14 +52,14 @@ static class Program
 		Show("EnableImageDevice(false)", b.EnableImageDevice(false));
 		Show("CheckSignature()", b.CheckSignature());
 
-		Console.WriteLine("B2 drive facts");
+		Console.WriteLine("Drive facts");
 		Show("GetDeviceInformation()", b.GetDeviceInformation());
 		Show("GetDeviceInformationEx()", b.GetDeviceInformationEx());
 		Show("GetDeviceCapabilities()", b.GetDeviceCapabilities());
 		Show("GetExtendedDeviceCapabilities() != null", b.GetExtendedDeviceCapabilities() != null);
 		Show("IsDeviceReady()", b.IsDeviceReady());
 
-		Console.WriteLine("B3 speeds");
+		Console.WriteLine("Speeds");
 		Show("GetPossibleReadSpeeds()", b.GetPossibleReadSpeeds());
 		Show("GetPossibleBurnSpeeds()", b.GetPossibleBurnSpeeds());
 		Show("GetMaxReadSpeed()", b.GetMaxReadSpeed());
@@ -75,7 +75,7 @@ static class Program
 		float x;
 		Show("ConvertSpeedFromKBPerSec(600)", b.ConvertSpeedFromKBPerSec(600, &x) ? x : float.NaN);
 
-		Console.WriteLine("B4 medium facts");
+		Console.WriteLine("Medium facts");
 		MediumInfo medium = b.GetMediumInfo();
 		Show("GetMediumInfo()", medium);
 		Show("GetSessionInfo(1)", b.GetSessionInfo(1));
@@ -86,14 +86,14 @@ static class Program
 		Show("OpenDiskSession(1) != null", session != null);
 		session?.Dispose();
 
-		// B7 and B8 come before B5 and B6, which erase the disc and burn it again.
-		Console.WriteLine("B7 save track 1 to a WAV file");
+		// Saving and playing come before the tray, medium and burning calls, which erase the disc and burn it again.
+		Console.WriteLine("Save track 1 to a WAV file");
 		string file = Path.Combine(args.Length > 0 ? args[0] : ".", "track01.wav");
 		if (b.SaveTrackToFile(0, 1, file, SaveTrackFileFormat.Wave))
 			done.WaitOne();
 		Show("SaveTrackToFile(0, 1, " + file + ", Wave)", File.Exists(file) ? new FileInfo(file).Length + " bytes written" : "no file");
 
-		Console.WriteLine("B8 audio and video items");
+		Console.WriteLine("Audio and video items");
 		Show("PlayAudioTrack(2)", b.PlayAudioTrack(2));
 		Show("AudioFileStop()", b.AudioFileStop());
 		Show("PlayAudioTrack(3)", b.PlayAudioTrack(3));
@@ -103,7 +103,7 @@ static class Program
 		Show("SetVCDTimeOutHandler(1, VCDInfiniteTimeout, 2)", b.SetVCDTimeOutHandler(1, b.VCDInfiniteTimeout, 2));
 		Show("EraseMpegByIndex(0)", b.EraseMpegByIndex(0));
 
-		Console.WriteLine("B5 tray and medium");
+		Console.WriteLine("Tray and medium");
 		Show("EjectDevice()", b.EjectDevice());
 		Show("IsDeviceReady()", b.IsDeviceReady());
 		Show("CloseDevice()", b.CloseDevice());
@@ -119,7 +119,7 @@ static class Program
 		Show("Erase(true, false)");
 		Show("GetMediumInfo()", b.GetMediumInfo());
 
-		Console.WriteLine("B6 projects and burning");
+		Console.WriteLine("Projects and burning");
 		Show("CreateProject(Audio)", b.CreateProject(ProjectType.Audio));
 		b.Verify = true;
 		Show("Verify = true");
