@@ -144,7 +144,7 @@ public class MenuTests
 				Assert.Equal("This version is up to date.", ProgramRun.Message(run.Answer(DialogResult.OK)));
 
 				// The automatic check of a registered copy says nothing while the version is current.
-				run.Do(f => f.GetType().GetMethod("SetConnectedAsync", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
+				run.Do(f => f.GetType().GetMethod("StartUpdateCheck", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { false }));
 				ProgramRun.WaitUntil(() => !run.Get(f => ProgramRun.Field<System.Windows.Forms.Timer>(f, "timerAppVerChecker").Enabled));
 				Assert.Null(run.Dialog());
 			}

@@ -35,7 +35,7 @@ namespace CDRipper
             m_appVer = Application.ProductVersion;
             Text = m_appTitle + " " + m_appVer;
 
-            m_phys = new RipperService();
+            m_ripperService = new RipperService();
             SetupBelnoVex();
             SetupRipper();
 
@@ -75,7 +75,7 @@ namespace CDRipper
             m_currentIndex = index;
 
             TrackInfo rip = m_rips[index];
-            string path = Path.Combine(m_phys.GetOutputPath(), string.Format("Track{0:D2}.wav", rip.TrackNumber));
+            string path = Path.Combine(m_ripperService.GetOutputPath(), string.Format("Track{0:D2}.wav", rip.TrackNumber));
             if (File.Exists(path))
             {
                 DialogResult result = DialogResult.Ignore;
@@ -98,7 +98,7 @@ namespace CDRipper
             }
 
             RipperConfig.SetRipHandle(rip.TrackNumber);
-            if (!m_ripper.SaveTrackToFile(m_phys.GetDeviceIndex(), rip.TrackNumber, path, SaveTrackFileFormat.Wave))
+            if (!m_ripper.SaveTrackToFile(m_ripperService.GetDeviceIndex(), rip.TrackNumber, path, SaveTrackFileFormat.Wave))
             {
                 RipperConfig.SetRipHandle(0);
                 AppContext.GetInstance().ShowError(m_ripper.GetLastError().ToString());
@@ -115,7 +115,7 @@ namespace CDRipper
             m_isCanceled = true;
             int handle = RipperConfig.GetRipHandle();
             if (handle != 0)
-                m_phys.Abort(handle);
+                m_ripperService.Abort(handle);
 
             m_status = GTRipperStatus.Idle;
             UpdateUIStatus(m_status);
@@ -182,7 +182,7 @@ namespace CDRipper
         /// <summary>
         /// Starts the version lookup; timerAppVerChecker reports it once the answer is in.
         /// </summary>
-        private void SetConnectedAsync(bool isManual)
+        private void StartUpdateCheck(bool isManual)
         {
             m_isManualCheck = isManual;
             _ = LookupClient.GetInstance().CheckAsync(m_appVer);

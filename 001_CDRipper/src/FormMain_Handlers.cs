@@ -37,7 +37,7 @@ namespace CDRipper
                 if (!AppContext.GetInstance().IsRegistered())
                     ShowEvaluation();
                 else if (AppContext.GetInstance().IsAutoUpdateCheckEnabled())
-                    SetConnectedAsync(false);
+                    StartUpdateCheck(false);
 
                 // Runs after the evaluation or update branch. It only prompts for registered
                 // copies.
@@ -133,12 +133,12 @@ namespace CDRipper
 
         private void SetupBelnoVex()
         {
-            m_phys.GetEva();
+            m_ripperService.GetBurner();
         }
 
         private void SetupRipper()
         {
-            m_ripper = m_phys.GetEva();
+            m_ripper = m_ripperService.GetBurner();
             m_ripper.ProcessEvent += m_ripper_Progressed;
             m_ripper.JobDoneEvent += m_ripper_Completed;
         }
@@ -213,7 +213,7 @@ namespace CDRipper
         private void RefreshDevices()
         {
             // Combo items are added in devicePaths order, so index i means the same drive in both.
-            string[] devicePaths = m_phys.GetCDDevicePaths();
+            string[] devicePaths = m_ripperService.GetCDDevicePaths();
             comboBoxCD.Items.Clear();
 
             foreach (string path in devicePaths)
@@ -229,7 +229,7 @@ namespace CDRipper
                 comboBoxCD.SelectedIndex = 0;
 
                 string devicePath = devicePaths[0];
-                m_phys.AdjustOffset(devicePath);
+                m_ripperService.AdjustOffset(devicePath);
 
                 UpdateOffset();
             }
@@ -251,7 +251,7 @@ namespace CDRipper
             if (index < 0)
                 return;
 
-            foreach (TrackInfo rip in m_phys.GetRips(index))
+            foreach (TrackInfo rip in m_ripperService.GetRips(index))
             {
                 m_rips.Add(rip);
 
@@ -295,7 +295,7 @@ namespace CDRipper
             if (GetListViewCheckedCount() <= 0)
                 return;
 
-            if (m_phys.GetOutputPath() == StringTable.GetString7())
+            if (m_ripperService.GetOutputPath() == StringTable.GetString7())
             {
                 string message = AppContext.GetInstance().GetText(StringTable.GetString116());
                 AppContext.GetInstance().ShowError(message);
@@ -326,7 +326,7 @@ namespace CDRipper
             // A handle of 0 means there is nothing to abort.
             int handle = RipperConfig.GetRipHandle();
             if (handle != 0)
-                m_phys.Abort(handle);
+                m_ripperService.Abort(handle);
         }
 
         private void UpdateStatus(string text)
@@ -533,7 +533,7 @@ namespace CDRipper
 
         private void toolStripMenuItemCheckUpdates_Click(object sender, EventArgs e)
         {
-            SetConnectedAsync(true);
+            StartUpdateCheck(true);
         }
 
         /// <summary>
@@ -551,13 +551,13 @@ namespace CDRipper
         {
             // Paths are read again and the index is bounds-checked, since Clear leaves the index
             // at -1 and the drive set may differ from when the combo was filled.
-            string[] devicePaths = m_phys.GetCDDevicePaths();
+            string[] devicePaths = m_ripperService.GetCDDevicePaths();
             int index = comboBoxCD.SelectedIndex;
             if (index >= 0 && index < devicePaths.Length)
             {
                 string devicePath = devicePaths[index];
 
-                m_phys.AdjustOffset(devicePath);
+                m_ripperService.AdjustOffset(devicePath);
                 UpdateOffset();
                 RefreshListView();
             }

@@ -6,7 +6,7 @@ namespace CDRipper
 {
 	public partial class FormMain
 	{
-		private RipperService m_phys;
+		private RipperService m_ripperService;
 		/// <summary>
 		/// Filled alongside listViewRips, so m_rips[i] is the track in row i.
 		/// </summary>

@@ -28,7 +28,7 @@ namespace CDRipper
             InitializeComponent();
         }
 
-        private void ctlLabel01_Click(object sender, EventArgs e)
+        private void ctlYesButton_Click(object sender, EventArgs e)
         {
 
         }
@@ -88,7 +88,7 @@ namespace CDRipper
             resources.ApplyResources(this.ctlYesButton, "ctlYesButton");
             this.ctlYesButton.Name = "ctlYesButton";
             this.ctlYesButton.UseVisualStyleBackColor = true;
-            this.ctlYesButton.Click += new System.EventHandler(this.ctlLabel01_Click);
+            this.ctlYesButton.Click += new System.EventHandler(this.ctlYesButton_Click);
             // 
             // ctlNoButton
             // 

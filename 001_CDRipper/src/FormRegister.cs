@@ -37,7 +37,7 @@ namespace CDRipper
         /// <summary>
         /// Shows the trial time left as days, hours, minutes and seconds; all zero once expired.
         /// </summary>
-        private void UpdateSetting()
+        private void UpdateTrialTimeLeft()
         {
             long lSecondsLeft = AppContext.GetInstance().GetTrialSecondsLeft();
             ctlV12.Text = (lSecondsLeft / 86400).ToString();
@@ -53,7 +53,7 @@ namespace CDRipper
         private void FormRegister_Load(object sender, EventArgs e)
         {
             SetFormParts();
-            UpdateSetting();
+            UpdateTrialTimeLeft();
             UpdateFormState();
         }
 
@@ -185,7 +185,7 @@ namespace CDRipper
                 return;
             }
             // Trial view: empties the entry fields and starts the timer, which then re-runs
-            // UpdateSetting every 1000 ms.
+            // UpdateTrialTimeLeft every 1000 ms.
             label53.Visible = false;
             label51.Visible = true;
             label50.Visible = true;
@@ -209,7 +209,7 @@ namespace CDRipper
 
         private void Timer_Tick(object sender, EventArgs e)
         {
-            UpdateSetting();
+            UpdateTrialTimeLeft();
         }
 
         /// <summary>

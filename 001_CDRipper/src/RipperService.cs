@@ -17,7 +17,7 @@ namespace CDRipper
         /// <summary>
         /// Opens the engine on the first call; every later call returns the same Burner.
         /// </summary>
-        public Burner GetEva()
+        public Burner GetBurner()
         {
             if (m_burner == null)
                 m_burner = new Burner();
@@ -32,7 +32,7 @@ namespace CDRipper
             List<string> paths = new();
             for (int i = 0; ; i++)
             {
-                DeviceInformation info = GetEva().GetDeviceInformation(i);
+                DeviceInformation info = GetBurner().GetDeviceInformation(i);
                 if (info == null)
                     break;
                 paths.Add(string.Format("{0}: {1} {2}", i, info.VendorID, info.ProductID));
@@ -59,12 +59,12 @@ namespace CDRipper
         public List<TrackInfo> GetRips(int index)
         {
             List<TrackInfo> rips = new();
-            MediumInfo medium = GetEva().GetMediumInfo(index);
+            MediumInfo medium = GetBurner().GetMediumInfo(index);
             if (medium == null)
                 return rips;
             for (int track = medium.FirstTrack; track <= medium.LastTrack; track++)
             {
-                TrackInfo info = GetEva().GetTrackInfo(index, track);
+                TrackInfo info = GetBurner().GetTrackInfo(index, track);
                 if (info != null)
                     rips.Add(info);
             }
@@ -85,7 +85,7 @@ namespace CDRipper
         /// </summary>
         public void Abort(int handle)
         {
-            GetEva().Abort();
+            GetBurner().Abort();
         }
     }
 }
