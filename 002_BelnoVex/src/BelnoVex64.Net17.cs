@@ -17,7 +17,7 @@ internal partial class Module1
 		bool flag = R != 0UL;
 		if (flag)
 		{
-			Module1.hs(R);
+			Module1.DeallocateBlock(R);
 		}
 	}
 
@@ -27,10 +27,9 @@ internal partial class Module1
 		// element takes 80 bytes. The bound is ulong.MaxValue / 80, so 230584300921369395 * 80
 		// still fits.
 		bool flag = _Count > 230584300921369395UL;
-		bool flag2 = flag;
-		if (flag2)
+		if (flag)
 		{
-			Module1.hc();
+			Module1.ThrowBadArrayLength();
 		}
 		// Byte size of the block. For example, 51 elements give 4080 bytes and take the
 		// small-block path, while 52 elements give 4160 bytes and take the large-block path.
@@ -41,13 +40,12 @@ internal partial class Module1
 		void* text;
 		if (flag3)
 		{
-			text = Module1.hw(R);
+			text = Module1.AllocateLargeBlock(R);
 		}
 		else
 		{
 			bool flag4 = R != 0UL;
-			bool flag5 = flag4;
-			if (flag5)
+			if (flag4)
 			{
 				text = Module1.AllocateMemory(R);
 			}
@@ -126,7 +124,7 @@ internal partial class Module1
 
 	internal unsafe static void ReleaseExceptionBlock(std.StreamState* e)
 	{
-		Module1.jo(e);
+		Module1.DestroyStreamState(e);
 	}
 
 	[SecuritySafeCritical]
@@ -183,7 +181,7 @@ internal partial class Module1
 		bool flag = R != 0UL;
 		if (flag)
 		{
-			Module1.jo((std.StreamState*)R);
+			Module1.DestroyStreamState((std.StreamState*)R);
 		}
 	}
 
@@ -192,10 +190,9 @@ internal partial class Module1
 		// Same overflow guard as the 80-byte variant, here for 4-byte ints. The bound is
 		// ulong.MaxValue / 4.
 		bool flag = _Count > 4611686018427387903UL;
-		bool flag2 = flag;
-		if (flag2)
+		if (flag)
 		{
-			Module1.hc();
+			Module1.ThrowBadArrayLength();
 		}
 		// For example, 1023 ints give 4092 bytes and take the small-block path, while 1024 ints
 		// give exactly 4096 bytes and take the large-block path.
@@ -204,13 +201,12 @@ internal partial class Module1
 		void* text;
 		if (flag3)
 		{
-			text = Module1.hw(R);
+			text = Module1.AllocateLargeBlock(R);
 		}
 		else
 		{
 			bool flag4 = R != 0UL;
-			bool flag5 = flag4;
-			if (flag5)
+			if (flag4)
 			{
 				text = Module1.AllocateMemory(R);
 			}
@@ -250,8 +246,7 @@ internal partial class Module1
 	{
 		uint __scrt_native_dllmain_reason = Module1.__scrt_native_dllmain_reason;
 		bool flag = __scrt_native_dllmain_reason <= 1U;
-		bool flag2 = flag;
-		return !flag2;
+		return !flag;
 	}
 
 	[SecuritySafeCritical]
@@ -269,13 +264,13 @@ internal partial class Module1
 		// Exit callbacks run if one startup path is active and fx is clear, or if the other path
 		// is active, gd is clear and the native startup state is 0.
 		bool flag = (Module1.kc() && !Module1.fx) || (Module1.kd() && !Module1.gd && (int)Module1.__scrt_current_native_startup_state == 0);
-		return (byte)((!flag) ? 0 : 1) != 0;
+		return flag;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool GetInitializedState()
 	{
-		return Module1.fv;
+		return Module1.initializedState;
 	}
 
 	internal static void ResetInitializedFlag()
@@ -316,10 +311,10 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal unsafe static void FailDefaultAppDomainLoad(LanguageSupport* modLoading)
 	{
-		// The message is set before kg is called, so a failure inside kg is reported with this
-		// text.
+		// The message is set before InitializeDefaultAppDomain is called, so a failure inside it is
+		// reported with this text.
 		Module1.SetLanguageHandleMessage((NativeHandle8*)modLoading, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-		Module1.kg();
+		Module1.InitializeDefaultAppDomain();
 	}
 
 	[SecurityCritical]
@@ -363,11 +358,10 @@ internal partial class Module1
 		if (!flag)
 		{
 			// The decrement is captured before the app exit callback runs, so kx runs only for the
-			// last outstanding load counted in fy.
-			bool flag2 = Interlocked.Decrement(ref Module1.fy) == 0;
+			// last outstanding load counted in loadCount.
+			bool flag2 = Interlocked.Decrement(ref Module1.loadCount) == 0;
 			Module1.RunAppExitCallback();
-			bool flag3 = flag2;
-			if (flag3)
+			if (flag2)
 			{
 				Module1.kx();
 			}
@@ -383,11 +377,9 @@ internal partial class Module1
 		// these fields.
 		try
 		{
-			bool flag = Interlocked.Decrement(ref Module1.fy) == 0;
-			bool flag2 = flag;
+			bool flag = Interlocked.Decrement(ref Module1.loadCount) == 0;
 			Module1.RunAppExitCallback();
-			bool flag3 = flag2;
-			if (flag3)
+			if (flag)
 			{
 				Module1.kx();
 			}
@@ -426,7 +418,7 @@ internal partial class Module1
 		{
 			Module1.SetLanguageHandleMessage((NativeHandle8*)modLoading, "The C++ module failed to load.\n");
 			// The increment sits in a finally block inside a constrained region so that a thread
-			// abort cannot separate it from setting flag. flag tells the catch blocks whether fy
+			// abort cannot separate it from setting flag. flag tells the catch blocks whether loadCount
 			// must be undone.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
@@ -434,15 +426,14 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref Module1.fy);
+				Interlocked.Increment(ref Module1.loadCount);
 				flag = true;
 			}
-			Module1.ku(modLoading);
+			Module1.InitializeModule(modLoading);
 		}
 		catch (Exception ex)
 		{
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				Module1.HandleLoadFailure(modLoading, ex);
 			}
@@ -452,8 +443,7 @@ internal partial class Module1
 		}
 		catch
 		{
-			bool flag3 = flag;
-			if (flag3)
+			if (flag)
 			{
 				Module1.HandleLoadFailure(modLoading, null);
 			}
@@ -506,9 +496,8 @@ internal partial class Module1
 		// Returns null when no handle is stored. Otherwise it boxes the GCHandle rebuilt from the
 		// stored pointer.
 		bool flag = Module1.handleStorage != null;
-		bool flag2 = flag;
 		ValueType result;
-		if (flag2)
+		if (flag)
 		{
 			IntPtr intPtr = (IntPtr)Module1.handleStorage;
 			result = (ValueType)GCHandle.FromIntPtr(intPtr);
@@ -524,9 +513,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static void SetStoredValue(object value)
 	{
-		// The stored pointer is cleared before lk is called.
+		// The stored pointer is cleared before StoreObject is called.
 		Module1.handleStorage = null;
-		Module1.lk(value);
+		Module1.StoreObject(value);
 	}
 
 	[DebuggerStepThrough]
@@ -534,9 +523,8 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasStoredValue()
 	{
-		bool flag = Module1.ll() == null;
-		bool flag2 = flag;
-		return !flag2;
+		bool flag = Module1.LoadObject() == null;
+		return !flag;
 	}
 
 	[DebuggerStepThrough]
@@ -556,14 +544,13 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void DecrementLockDepth()
 	{
-		// When the depth drops to 0, lm is called. Each IncrementLockDepth must be paired with
+		// When the depth drops to 0, ReleaseObject is called. Each IncrementLockDepth must be paired with
 		// exactly one DecrementLockDepth.
 		Module1.lockDepth--;
 		bool flag = Module1.lockDepth == 0;
-		bool flag2 = flag;
-		if (flag2)
+		if (flag)
 		{
-			Module1.lm();
+			Module1.ReleaseObject();
 		}
 	}
 
@@ -588,17 +575,16 @@ internal partial class Module1
 	internal unsafe static int _initatexit_m()
 	{
 		bool flag = Module1.TryEnterLock();
-		bool flag2 = flag;
 		int result;
-		if (flag2)
+		if (flag)
 		{
 			// 256 bytes hold 32 function pointers of 8 bytes each, which matches the size of 32
-			// stored in gq. The begin and end pointers are kept encoded, and begin equals end
+			// stored in __exit_list_size_m. The begin and end pointers are kept encoded, and begin equals end
 			// means the list is empty.
 			IntPtr intPtr = Marshal.AllocHGlobal(256);
-			Module1.gp = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
-			Module1.gt = Module1.gp;
-			Module1.gq = 32UL;
+			Module1.__onexitbegin_m = (delegate*<void>*)Module1.EncodePointer(intPtr.ToPointer());
+			Module1.__onexitend_m = Module1.__onexitbegin_m;
+			Module1.__exit_list_size_m = 32UL;
 			result = 1;
 		}
 		else
@@ -615,8 +601,7 @@ internal partial class Module1
 	internal unsafe static int _initatexit_app_domain()
 	{
 		bool flag = Module1.TryEnterLock();
-		bool flag2 = flag;
-		if (flag2)
+		if (flag)
 		{
 			// Same layout as _initatexit_m: 256 bytes give 32 slots of 8 bytes. Unlike that
 			// method, this one returns 1 even when no list was allocated.

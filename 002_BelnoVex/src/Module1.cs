@@ -11,19 +11,19 @@ internal partial class Module1
 {
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void hs(ulong _Ptr);
+	internal static extern void DeallocateBlock(ulong _Ptr);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void hc();
+	internal static extern void ThrowBadArrayLength();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void* hw(ulong _Bytes);
+	internal unsafe static extern void* AllocateLargeBlock(ulong _Bytes);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void jo(std.StreamState* _this);
+	internal unsafe static extern void DestroyStreamState(std.StreamState* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -37,11 +37,11 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void kg();
+	internal static extern void InitializeDefaultAppDomain();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal unsafe static extern void ku(CrtImplementationDetails.LanguageSupport* _this);
+	internal unsafe static extern void InitializeModule(CrtImplementationDetails.LanguageSupport* _this);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -49,15 +49,15 @@ internal partial class Module1
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lk(object value);
+	internal static extern void StoreObject(object value);
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern object ll();
+	internal static extern object LoadObject();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
-	internal static extern void lm();
+	internal static extern void ReleaseObject();
 
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[SuppressUnmanagedCodeSecurity]
@@ -71,10 +71,10 @@ internal partial class Module1
 	internal static bool fx;
 
 	[FixedAddressValueType]
-	internal static int fy;
+	internal static int loadCount;
 
 	[FixedAddressValueType]
-	internal static bool fv;
+	internal static bool initializedState;
 
 	[FixedAddressValueType]
 	internal static bool ga;
@@ -83,13 +83,13 @@ internal partial class Module1
 	internal static bool gd;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* gp;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* gt;
+	internal static unsafe delegate*<void>* __onexitend_m;
 
 	[FixedAddressValueType]
-	internal static ulong gq;
+	internal static ulong __exit_list_size_m;
 
 	[FixedAddressValueType]
 	internal static uint __scrt_native_dllmain_reason;

@@ -16,7 +16,7 @@ namespace BelnoVex
 		private BootOptions m_pBootOptions;
 		private UDFOptions m_pUDFOptions;
 		private DVDVideoOptions m_pDVDVideoOptions;
-		private CompressEncryptOptions m_pComressEncryptOptions;
+		private CompressEncryptOptions m_pCompressEncryptOptions;
 		private bool m_bImageDeviceEnabled;
 		private int m_nLastError;
 
@@ -1501,7 +1501,7 @@ namespace BelnoVex
 					m_nLastError = 1;
 					return null; 
 				}
-				return m_pComressEncryptOptions;
+				return m_pCompressEncryptOptions;
 			}
 		}
 

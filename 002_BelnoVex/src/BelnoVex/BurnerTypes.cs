@@ -916,9 +916,9 @@ namespace BelnoVex
 	{
 		internal Burner m_pBurner;
 
-		internal DVDVideoOptions(Burner pBuner)
+		internal DVDVideoOptions(Burner pBurner)
 		{
-			m_pBurner = pBuner;
+			m_pBurner = pBurner;
 		}
 	}
 
@@ -1681,16 +1681,16 @@ namespace BelnoVex
 	/// </remarks>
 	public class DiskDirectory : IDisposable
 	{
-		private void eliminate()
+		private void Destroy()
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		/// <summary>
 		/// Frees the native directory entry once and then clears the handle, so a second Dispose
 		/// call does nothing.
 		/// </summary>
-		private unsafe void exterminate()
+		private unsafe void ReleaseNative()
 		{
 			if (m_hDirectory != IntPtr.Zero)
 			{
@@ -1721,7 +1721,7 @@ namespace BelnoVex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		public void Dispose()
@@ -1742,16 +1742,16 @@ namespace BelnoVex
 	/// </remarks>
 	public class ExtendedDeviceCapabilities : IDisposable
 	{
-		private void eliminate()
+		private void Destroy()
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		/// <summary>
 		/// Copies the handle into a local, releases it through the Burner, then zeroes the field; a
 		/// handle of 0 means there is nothing to release.
 		/// </summary>
-		private unsafe void exterminate()
+		private unsafe void ReleaseNative()
 		{
 			int nHandle = m_nHandle;
 			if (nHandle != 0)
@@ -1776,7 +1776,7 @@ namespace BelnoVex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		public void Dispose()
@@ -1836,16 +1836,16 @@ namespace BelnoVex
 	/// </remarks>
 	public class DiskSession : IDisposable
 	{
-		private void eliminate()
+		private void Destroy()
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		/// <summary>
 		/// Frees the session buffer only when the handle is non-zero and then clears it, so
 		/// repeated Dispose calls are harmless.
 		/// </summary>
-		private unsafe void exterminate()
+		private unsafe void ReleaseNative()
 		{
 			if (m_hSession != IntPtr.Zero)
 			{
@@ -1869,7 +1869,7 @@ namespace BelnoVex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		public void Dispose()
@@ -1889,16 +1889,16 @@ namespace BelnoVex
 	/// </remarks>
 	public class CDText : IDisposable
 	{
-		private void eliminate()
+		private void Destroy()
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		/// <summary>
 		/// A handle value of 0 marks the object as already released; any non-zero handle is passed
 		/// to the Burner exactly once.
 		/// </summary>
-		private unsafe void exterminate()
+		private unsafe void ReleaseNative()
 		{
 			int nHandle = m_hHandle;
 			if (nHandle != 0)
@@ -1923,7 +1923,7 @@ namespace BelnoVex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		public void Dispose()
@@ -1943,16 +1943,16 @@ namespace BelnoVex
 	/// </remarks>
 	public class NetworkTags : IDisposable
 	{
-		private void eliminate()
+		private void Destroy()
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		/// <summary>
 		/// Follows the same release-once rule as the other wrappers: skip when the handle is 0,
 		/// otherwise release it and set it to 0.
 		/// </summary>
-		private unsafe void exterminate()
+		private unsafe void ReleaseNative()
 		{
 			int nHandle = m_hHandle;
 			if (nHandle != 0)
@@ -1977,7 +1977,7 @@ namespace BelnoVex
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool bDisposing)
 		{
-			exterminate();
+			ReleaseNative();
 		}
 
 		public void Dispose()

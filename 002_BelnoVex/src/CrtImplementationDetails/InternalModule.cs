@@ -215,16 +215,14 @@ namespace CrtImplementationDetails
 				IEnumerator enumerator = GetEnumerator();
 				try
 				{
-					IEnumerator enumerator2 = enumerator;
-					while (enumerator2.MoveNext())
+					while (enumerator.MoveNext())
 					{
-						((EventHandler)enumerator2.Current)(source, arguments);
+						((EventHandler)enumerator.Current)(source, arguments);
 					}
 				}
 				finally
 				{
-					IEnumerator enumerator2 = enumerator;
-					IDisposable disposable = enumerator2 as IDisposable;
+					IDisposable disposable = enumerator as IDisposable;
 					if (disposable != null)
 					{
 						disposable.Dispose();
