@@ -13,11 +13,11 @@ internal partial class Module1
 	{
 		// The first 8 bytes of the buffer hold the block address. A zero address means nothing was
 		// allocated, so nothing is released.
-		ulong R = (ulong)(*(long*)e);
-		bool flag = R != 0UL;
+		ulong address = (ulong)(*(long*)e);
+		bool flag = address != 0UL;
 		if (flag)
 		{
-			Module1.DeallocateBlock(R);
+			Module1.DeallocateBlock(address);
 		}
 	}
 
@@ -33,30 +33,30 @@ internal partial class Module1
 		}
 		// Byte size of the block. For example, 51 elements give 4080 bytes and take the
 		// small-block path, while 52 elements give 4160 bytes and take the large-block path.
-		ulong R = _Count * 80UL;
+		ulong bytes = _Count * 80UL;
 		// Requests of 4096 bytes or more are routed to a different allocator than smaller ones. A
 		// block must later be released through the matching path.
-		bool flag3 = 4096UL <= R;
-		void* text;
+		bool flag3 = 4096UL <= bytes;
+		void* block;
 		if (flag3)
 		{
-			text = Module1.AllocateLargeBlock(R);
+			block = Module1.AllocateLargeBlock(bytes);
 		}
 		else
 		{
-			bool flag4 = R != 0UL;
+			bool flag4 = bytes != 0UL;
 			if (flag4)
 			{
-				text = Module1.AllocateMemory(R);
+				block = Module1.AllocateMemory(bytes);
 			}
 			else
 			{
 				// A zero count allocates nothing and returns null, so callers must accept a null
 				// result for an empty array.
-				text = null;
+				block = null;
 			}
 		}
-		return (FreeDBTrackInformation*)text;
+		return (FreeDBTrackInformation*)block;
 	}
 
 	/// <summary>
@@ -177,11 +177,11 @@ internal partial class Module1
 	internal unsafe static void ReleaseHandleBlock(std.AllocatorBase* e)
 	{
 		// The first 8 bytes hold the address. A zero address is skipped.
-		ulong R = (ulong)(*(long*)e);
-		bool flag = R != 0UL;
+		ulong address = (ulong)(*(long*)e);
+		bool flag = address != 0UL;
 		if (flag)
 		{
-			Module1.DestroyStreamState((std.StreamState*)R);
+			Module1.DestroyStreamState((std.StreamState*)address);
 		}
 	}
 
@@ -196,27 +196,27 @@ internal partial class Module1
 		}
 		// For example, 1023 ints give 4092 bytes and take the small-block path, while 1024 ints
 		// give exactly 4096 bytes and take the large-block path.
-		ulong R = _Count * 4UL;
-		bool flag3 = 4096UL <= R;
-		void* text;
+		ulong bytes = _Count * 4UL;
+		bool flag3 = 4096UL <= bytes;
+		void* block;
 		if (flag3)
 		{
-			text = Module1.AllocateLargeBlock(R);
+			block = Module1.AllocateLargeBlock(bytes);
 		}
 		else
 		{
-			bool flag4 = R != 0UL;
+			bool flag4 = bytes != 0UL;
 			if (flag4)
 			{
-				text = Module1.AllocateMemory(R);
+				block = Module1.AllocateMemory(bytes);
 			}
 			else
 			{
 				// A zero count yields null rather than an empty allocation.
-				text = null;
+				block = null;
 			}
 		}
-		return (int*)text;
+		return (int*)block;
 	}
 
 	internal static void ThrowNestedLoadException(Exception innerException, Exception nestedException)
@@ -253,7 +253,7 @@ internal partial class Module1
 	internal unsafe static int KeepAliveCookie(void* cookie)
 	{
 		// Keeps a boxed constant alive and always returns 0. The cookie argument is not used.
-		GC.KeepAlive(2147483647);
+		GC.KeepAlive(int.MaxValue);
 		return 0;
 	}
 

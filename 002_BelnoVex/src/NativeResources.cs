@@ -6,7 +6,7 @@ internal partial class FreeDBException
 	{
 		if (m_pResult != null)
 		{
-			Module1.@delete((void*)m_pResult, (ulong)sizeof(InternetDBGUI.DialogResult));
+			Module1.@delete(m_pResult, (ulong)sizeof(InternetDBGUI.DialogResult));
 			m_pResult = null;
 		}
 	}
@@ -24,12 +24,12 @@ namespace BelnoVex
 		{
 			if (m_pDialogResult != null)
 			{
-				Module1.@delete((void*)m_pDialogResult, (ulong)sizeof(InternetDBGUI.DialogResult));
+				Module1.@delete(m_pDialogResult, (ulong)sizeof(InternetDBGUI.DialogResult));
 				m_pDialogResult = null;
 			}
 			if (m_vMatches != null)
 			{
-				Module1.@delete((void*)m_vMatches, (ulong)sizeof(ChannelBuffer));
+				Module1.@delete(m_vMatches, (ulong)sizeof(ChannelBuffer));
 				m_vMatches = null;
 			}
 		}

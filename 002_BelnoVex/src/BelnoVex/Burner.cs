@@ -1591,7 +1591,7 @@ namespace BelnoVex
 				// block.
 				Module1.FreeBurnerHandle((NativePointer8*)pCallbacks);
 				// The size passed to delete must match the size this block was allocated with.
-				Module1.@delete((void*)pCallbacks, 8ul);
+				Module1.@delete(pCallbacks, 8ul);
 				m_pCallbacks = null;
 			}
 			// The context is destroyed only after the callbacks are gone. Nulling the field
@@ -1601,7 +1601,7 @@ namespace BelnoVex
 			{
 				Module1.DestroyBurnerContext(pFoxBurner);
 				// The size passed to delete must match the size the context was allocated with.
-				Module1.@delete((void*)pFoxBurner, 1152ul);
+				Module1.@delete(pFoxBurner, 1152ul);
 				m_pFoxBurner = null;
 			}
 			// Keeps this object reachable until the native frees above have returned, so the

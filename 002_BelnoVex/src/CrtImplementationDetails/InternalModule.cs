@@ -51,9 +51,7 @@ namespace CrtImplementationDetails
 		protected ModuleLoadExceptionHandlerException(SerializationInfo info, StreamingContext context)
 			: base(info, context)
 		{
-			string text = "NestedException";
-			Type nestedType = typeof(Exception);
-			NestedException = (Exception)info.GetValue(text, nestedType);
+			NestedException = (Exception)info.GetValue("NestedException", typeof(Exception));
 		}
 
 		public ModuleLoadExceptionHandlerException(string message, Exception innerException, Exception nestedException)
@@ -140,10 +138,7 @@ namespace CrtImplementationDetails
 			// Base data is written first so the stored message and inner exception survive
 			// alongside the nested one.
 			base.GetObjectData(info, context);
-			string text = "NestedException";
-			Type typeFromHandle = typeof(Exception);
-			object value = NestedException;
-			info.AddValue(text, value, typeFromHandle);
+			info.AddValue("NestedException", NestedException, typeof(Exception));
 		}
 	}
 
