@@ -1351,9 +1351,9 @@ namespace BelnoVex
 			}
 			// The return value is a count, not an error code, so m_nLastError is left alone. A
 			// return of 0 is ambiguous; check GetLastError.
-			int err = Module1.GetMpegCount(m_pFoxBurner);  
+			int count = Module1.GetMpegCount(m_pFoxBurner);  
 			GC.KeepAlive(this);
-			return err;
+			return count;
 		}
 
 		/// <summary>

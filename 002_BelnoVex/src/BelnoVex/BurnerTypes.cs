@@ -1030,8 +1030,7 @@ namespace BelnoVex
 			// Adds 1900 back, so Year 101 gives 2001. With the field defaults (year 1, month 1,
 			// day 1, 01:01:01) this gives 1 January 1901, 01:01:01; an invalid day such as 31 in
 			// April throws ArgumentOutOfRangeException. Year is read unsigned, so -126 gives 2030.
-			DateTime t = new DateTime((byte)Year + 1900, Month, Day, Hour, Minute, Second);
-			return t;
+			return new DateTime((byte)Year + 1900, Month, Day, Hour, Minute, Second);
 		}
 	}
 
